@@ -14,6 +14,7 @@ public class playerevent : MonoBehaviour
         if (collision.gameObject.name == "gatan")
         {
             tuff.position = transforms;
+            rb.velocity = new Vector3();
         }
         if (collision.gameObject.name == "carpet1")
         {
@@ -56,6 +57,13 @@ public class playerevent : MonoBehaviour
             transforms = transforms5;
         }
     }
+    void Update()
+    {
+        if (Input.GetKeyDown(KeyCode.Return))
+        {
+                Application.LoadLevel(0);
+        }
+    }
     private void FixedUpdate()
     {
         if (Input.GetKey("w"))
@@ -79,12 +87,6 @@ public class playerevent : MonoBehaviour
         }
         if (Input.GetKey("d"))
         {
-        }
-        // A key press read in FixedUpdate can be missed when no physics step runs in the frame of
-        // the press.
-        if (Input.GetKeyDown(KeyCode.Return))
-        {
-                Application.LoadLevel(0);
         }
         if (Input.GetAxis("Mouse X") < 0)
         {
