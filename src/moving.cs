@@ -4,10 +4,10 @@ public class moving : MonoBehaviour
 {
     public Transform tuff;
     public Vector3 hog,van, st;
-    int sett;
+    int direction;
     void Update()
     {
-        if (sett == 0)
+        if (direction == 0)
         {
             // The platform moves right by st each frame until x passes hog.x, then reverses toward
             // van.x; st must have a positive x for it to reach either bound.
@@ -17,7 +17,7 @@ public class moving : MonoBehaviour
             }
             else
             {
-                sett = 1;
+                direction = 1;
             }
 
         }
@@ -29,7 +29,7 @@ public class moving : MonoBehaviour
             }
             else
             {
-                sett = 0;
+                direction = 0;
             }
         }
     }
